@@ -1,0 +1,36 @@
+using System;
+namespace ZalvaZo.Cloud.Protocol
+{
+	public class MemberCardDTO
+	{
+		
+		/// <summary>
+		/// IssuedDate and ExpirationDate are not nullable, so unset values read as
+		/// DateTime.MinValue.
+		/// </summary>
+		public int ID {
+			get;
+			set;
+		}
+		
+		public string CardType {
+			get;
+			set;
+		}
+		
+		public string Number {
+			get;
+			set;
+		}
+		
+		public DateTime IssuedDate {
+			get;
+			set;
+		}
+
+		public DateTime ExpirationDate {
+			get;
+			set;
+		}
+	}
+}

@@ -16,8 +16,7 @@ namespace ZalvaZo.Cloud.Protocol
 		{
 			// A CGException keeps its own error code; any other exception is reported as code 1
 			// with only its message.
-			if (err is CGException) {
-				CGException cgErr = (CGException)err;
+			if (err is CGException cgErr) {
 				// UserMessage is always empty here, so callers fill in any text meant for users.
 				return new ErrorDTO { ErrorCode = (int)cgErr.ErrorCode, InternalMessage = cgErr.Message, UserMessage = "" };
 			} else {

@@ -1,13 +1,12 @@
 using System;
 namespace ZalvaZo.Cloud.Protocol
 {
+	/// <summary>
+	/// IssuedDate and ExpirationDate are not nullable, so unset values read as
+	/// DateTime.MinValue.
+	/// </summary>
 	public class MemberCardDTO
 	{
-		
-		/// <summary>
-		/// IssuedDate and ExpirationDate are not nullable, so unset values read as
-		/// DateTime.MinValue.
-		/// </summary>
 		public int ID {
 			get;
 			set;

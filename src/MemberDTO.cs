@@ -44,7 +44,7 @@ namespace ZalvaZo.Cloud.Protocol
 		public DateTime? ModifiedDate {get;set;}
 		
 		/// <summary>
-		/// Runs alongside the attribute check above, so a wrong-length value can yield two errors.
+		/// Validator.TryValidateObject calls this only once the attribute on ssn has passed, so it adds no second error.
 		/// </summary>
 		public IEnumerable<ValidationResult> Validate (ValidationContext validationContext)
 		{
